@@ -141,11 +141,11 @@ namespace XP_More
 			// can't find the folder, look for the default one
 			StringBuilder sb = new StringBuilder();
 			sb.Append(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
-			if (sb.ToString().EndsWith("\\"))
+			if (sb.ToString().EndsWith(Path.DirectorySeparatorChar.ToString()))
 				sb.Remove(sb.Length - 1, 1);
-			int lastSeparatorPos = sb.ToString().LastIndexOf("\\");
+			int lastSeparatorPos = sb.ToString().LastIndexOf(Path.DirectorySeparatorChar);
 			sb.Remove(lastSeparatorPos + 1, sb.Length - lastSeparatorPos - 1);
-			sb.Append("Virtual Machines\\");
+			sb.Append("Virtual Machines" + Path.DirectorySeparatorChar);
 			if (Directory.Exists(sb.ToString()))
 			{
 				m_appSettings.Set("vmFolder", sb.ToString());
@@ -187,9 +187,8 @@ namespace XP_More
 			string cmdArgs = "-type VM";
 			try
 			{
-				// Process.Start does not wait for the wizard, so this reload runs before the new
-				// machine exists.
-				Process.Start(cmd, cmdArgs);
+				// Waits for the wizard to end, so that the reload lists the machine it made.
+				Process.Start(cmd, cmdArgs).WaitForExit();
 				LoadVPCs();
 			}
 			catch (Exception exc)

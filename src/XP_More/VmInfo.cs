@@ -77,7 +77,7 @@ namespace XP_More
 		/// </summary>
 		private string GetVmName(string vmcxFile)
 		{
-			int start = vmcxFile.LastIndexOf('\\');
+			int start = vmcxFile.LastIndexOf(Path.DirectorySeparatorChar);
 			int end = vmcxFile.Length - 6;
 			string name = vmcxFile.Substring(start + 1, end - start);
 			return name;
@@ -86,9 +86,8 @@ namespace XP_More
 		private void GetVsvFile()
 		{
 			m_vsvFile = "";
-			// The path is lowercased first so that ".VMC" also matches. The stored Vsv path
-			// therefore stays lowercase.
-			string probableVsvFile = m_vmcFile.ToLower().Replace(".vmc", ".vsv");
+			// Only the extension changes, so ".VMC" also matches and the rest of the path keeps its case.
+			string probableVsvFile = Path.ChangeExtension(m_vmcFile, ".vsv");
 			if (File.Exists(probableVsvFile))
 				m_vsvFile = probableVsvFile;
 		}
