@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using XP_More;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -58,7 +57,7 @@ namespace XP_More.Tests
 		}
 
 		/// <summary>
-		/// Writes a VM's .vmcx, .vmc and .vhd into folder; null leaves an element out.
+		/// Writes a VM's .vmcx, .vmc and .vhd into folder.
 		/// </summary>
 		protected string MakeVm(string folder, string name, string state = "Off", string comment = "note")
 		{
@@ -73,7 +72,7 @@ namespace XP_More.Tests
 
 		static string Element(string name, string value)
 		{
-			return value == null ? "" : "<" + name + ">" + value + "</" + name + ">";
+			return "<" + name + ">" + value + "</" + name + ">";
 		}
 
 		protected static void SaveVmFolder(string folder)
