@@ -26,7 +26,7 @@ namespace Microsoft.VirtualPC.Interop {
         /// </summary>
         [DispId(0x60020001)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(0x41)))]
+        [TypeLibFunc(0x41)]
         public virtual extern void _ID(out int portID);
     }
 }

@@ -18,7 +18,7 @@ namespace Microsoft.VirtualPC.Interop {
         /// </summary>
         [DispId(0x60020000)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(0x41)))]
+        [TypeLibFunc(0x41)]
         public virtual extern void _ID([MarshalAs(UnmanagedType.Struct)]out object virtualNetworkID);
     }
 }
