@@ -79,8 +79,7 @@ namespace XP_More
 		{
 			int start = vmcxFile.LastIndexOf(Path.DirectorySeparatorChar);
 			int end = vmcxFile.Length - 6;
-			string name = vmcxFile.Substring(start + 1, end - start);
-			return name;
+			return vmcxFile.Substring(start + 1, end - start);
 		}
 
 		private void GetVsvFile()
