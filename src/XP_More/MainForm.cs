@@ -364,8 +364,7 @@ namespace XP_More
 		{
 			try
 			{
-				Microsoft.VirtualPC.Interop.VMHardDisk disk = vpc.GetHardDisk(vhd);
-				return disk;
+				return vpc.GetHardDisk(vhd);
 			}
 			catch (Exception exc)
 			{
