@@ -201,7 +201,7 @@ namespace XP_More
 		{
 			if (vpcListView.SelectedItems.Count == 0)
 				return;
-			string configFile = vpcListView.SelectedItems[0].SubItems[3].Text;
+			string configFile = vpcListView.SelectedItems[0].SubItems[confCol.Index].Text;
 			try
 			{
 				Process.Start("vmwindow.exe", "\"" + configFile + "\"");
